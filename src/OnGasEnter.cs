@@ -1,0 +1,31 @@
+using UnityEngine;
+
+public class OnGasEnter : MonoBehaviour {
+
+	public bool Ongas =false;
+	
+	void Update () {
+		// Health is clamped only at the lower end, so a final step can take it slightly below
+		// zero.
+		if (Ongas == true && changeController.health >0)
+			changeController.health = changeController.health - 0.0009f;
+	
+	}
+	
+	void OnTriggerEnter (Collider gas)
+	{
+		// Either character tag starts the drain.
+		if (gas.gameObject.tag == "Player_2") 
+			Ongas = true;
+		else if (gas.gameObject.tag == "Player_1") 
+			Ongas = true;
+	}
+	
+	void OnTriggerExit (Collider gas)
+	{
+		if (gas.gameObject.tag == "Player_2") 
+			Ongas = false;
+		else if (gas.gameObject.tag == "Player_1") 
+			Ongas = false;
+	}
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+
+public class oncommonenter : MonoBehaviour {
+	
+	bool playerentered;
+	void OnTriggerEnter(Collider common){
+		// Player_1 must arrive before any other collider entering here loads map2.
+		if (common.gameObject.tag=="Player_1") 
+			playerentered=true;
+		else if(playerentered)
+			Application.LoadLevel("map2");
+	}
+}
