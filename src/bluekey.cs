@@ -12,7 +12,7 @@ public class bluekey : MonoBehaviour {
 	void OnTriggerEnter(Collider blue)
 
 	{
-		// Taking the key is matched by object name, while releasing it is matched by tag.
+		// Taking and releasing the key are both matched by object name.
 		if(blue.gameObject.name == "controller2")
 
 			bluekeytaken = true;
@@ -22,7 +22,7 @@ public class bluekey : MonoBehaviour {
 	
 
 	{
-		if(blue.gameObject.tag == "controller2")
+		if(blue.gameObject.name == "controller2")
 			bluekeytaken = false;
 
 	}
