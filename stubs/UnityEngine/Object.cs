@@ -69,10 +69,6 @@ namespace UnityEngine {
 		public Animation animation { get { return gameObject.GetComponent<Animation>(); } }
 
 		protected override bool gone { get { return base.gone || !gameObject; } }
-
-		public T GetComponent<T>() where T : Component {
-			return gameObject.GetComponent<T>();
-		}
 	}
 
 	public class Behaviour : Component {
