@@ -66,8 +66,8 @@ namespace UnityEngine {
 	}
 
 	public struct Ray {
-		public Vector3 origin;
-		public Vector3 direction;
+		Vector3 origin;
+		Vector3 direction;
 
 		public Ray(Vector3 origin, Vector3 direction){
 			this.origin = origin;
@@ -81,11 +81,11 @@ namespace UnityEngine {
 	}
 
 	public struct Color {
-		public float r, g, b, a;
+		float r, g, b, a;
 		public static readonly Color green = new Color(0, 1, 0, 1);
 		public static readonly Color blue = new Color(0, 0, 1, 1);
 
-		public Color(float r, float g, float b, float a){
+		Color(float r, float g, float b, float a){
 			this.r = r;
 			this.g = g;
 			this.b = b;

@@ -126,7 +126,7 @@ namespace UnityEngine {
 	// A plain pinhole camera looking along +z.
 	public class Camera : Behaviour {
 		public static Camera main;
-		public float fieldOfView = 60f;
+		const float fieldOfView = 60f;
 
 		public Ray ScreenPointToRay(Vector3 position){
 			float depth = Screen.height / 2f / (float)System.Math.Tan(fieldOfView * System.Math.PI / 360);
