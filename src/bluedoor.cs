@@ -7,12 +7,12 @@ public class bluedoor  :MonoBehaviour {
 	public AudioSource dooropennedsound;
 	
 	void Update () {
-		// The open animation runs only once until the door is closed again.
-		if (bluekey.bluekeytaken==true&&doorhasbeenopenned == false) {
+		// The open animation runs only once, and not after the green character has entered.
+		if (bluekey.bluekeytaken==true&&doorhasbeenopenned == false&&bluehasbeenentered.GetComponent<greendoorenter>().isEnterınbluedoor ==false) {
 			kapiyiac();
 		}
-		// Once the flag is set it is never reset here, so the close animation replays every frame.
-		if(bluehasbeenentered.GetComponent<greendoorenter>().isEnterınbluedoor ==true)
+		// The close animation runs once, after the door has opened.
+		if(bluehasbeenentered.GetComponent<greendoorenter>().isEnterınbluedoor ==true&&doorhasbeenopenned == true)
 		{
 			kapiyikapa();
 		}

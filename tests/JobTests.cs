@@ -305,6 +305,11 @@ public class JobTests {
 		enter.gameObject.SendMessage("OnTriggerEnter", Character("controller1", "Player_1"));
 		Frames(1, door);
 		Assert.True(animation.IsPlaying("closingreeldoor"));
+		animation.Stop();
+		key.gameObject.SendMessage("OnTriggerEnter", blue);
+		Frames(2, door);
+		Assert.False(animation.IsPlaying("openingreeldoor"));
+		Assert.False(animation.IsPlaying("closingreeldoor"));
 	}
 
 	[Fact]

@@ -100,6 +100,11 @@ namespace UnityEngine {
 		public bool IsPlaying(string name){
 			return playing == name;
 		}
+
+		// The host calls it when a clip reaches its end.
+		public void Stop(){
+			playing = null;
+		}
 	}
 
 	public class AudioSource : Behaviour {
