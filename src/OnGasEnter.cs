@@ -12,20 +12,20 @@ public class OnGasEnter : MonoBehaviour {
 	
 	}
 	
-	void OnTriggerEnter (Collider gas)
+	void OnTriggerEnter (Collider coll)
 	{
 		// Either character tag starts the drain.
-		if (gas.gameObject.tag == "Player_2") 
+		if (coll.gameObject.tag == "Player_2") 
 			Ongas = true;
-		else if (gas.gameObject.tag == "Player_1") 
+		else if (coll.gameObject.tag == "Player_1") 
 			Ongas = true;
 	}
 	
-	void OnTriggerExit (Collider gas)
+	void OnTriggerExit (Collider coll)
 	{
-		if (gas.gameObject.tag == "Player_2") 
+		if (coll.gameObject.tag == "Player_2") 
 			Ongas = false;
-		else if (gas.gameObject.tag == "Player_1") 
+		else if (coll.gameObject.tag == "Player_1") 
 			Ongas = false;
 	}
 }

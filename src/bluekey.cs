@@ -9,20 +9,20 @@ public class bluekey : MonoBehaviour {
 	
 	}
 
-	void OnTriggerEnter(Collider blue)
+	void OnTriggerEnter(Collider coll)
 
 	{
 		// Taking and releasing the key are both matched by object name.
-		if(blue.gameObject.name == "controller2")
+		if(coll.gameObject.name == "controller2")
 
 			bluekeytaken = true;
 
 	}
-	void OnTriggerExit(Collider blue)
+	void OnTriggerExit(Collider coll)
 	
 
 	{
-		if(blue.gameObject.name == "controller2")
+		if(coll.gameObject.name == "controller2")
 			bluekeytaken = false;
 
 	}

@@ -16,13 +16,13 @@ public class firecontrol : MonoBehaviour {
 			}
 		}
 	}
-	void OnTriggerEnter(Collider fire){
-		if(fire.gameObject.name == "Box"){
+	void OnTriggerEnter(Collider coll){
+		if(coll.gameObject.name == "Box"){
 		// A box entering the fire removes both the fire and the box after 3 seconds.
 		Destroy(gameObject,3f);
 		Destroy(box,3f);
 		}
-		else if(fire.gameObject.tag == "Player_1" || fire.gameObject.tag == "Player_2")
+		else if(coll.gameObject.tag == "Player_1" || coll.gameObject.tag == "Player_2")
 		{
 			dying=true;
 

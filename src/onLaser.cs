@@ -19,20 +19,20 @@ public class onLaser : MonoBehaviour {
 	
 	}
 	
-	void OnTriggerEnter (Collider laser)
+	void OnTriggerEnter (Collider coll)
 	{
-		if (laser.gameObject.tag == "Player_2") 
+		if (coll.gameObject.tag == "Player_2") 
 			OnLaser = true;
-		else if (laser.gameObject.tag == "Player_1") 
+		else if (coll.gameObject.tag == "Player_1") 
 			OnLaser = true;
 				
 	}
 	
-	void OnTriggerExit (Collider laser)
+	void OnTriggerExit (Collider coll)
 	{
-		if (laser.gameObject.tag == "Player_2") 
+		if (coll.gameObject.tag == "Player_2") 
 			OnLaser = false;
-		else if (laser.gameObject.tag == "Player_1") 
+		else if (coll.gameObject.tag == "Player_1") 
 			OnLaser = false;		
 	}
 }

@@ -4,10 +4,10 @@ using UnityEngine.UI;
 
 public class Oncommonenterend: MonoBehaviour {
 	bool playerentered;
-	void OnTriggerEnter(Collider common){
+	void OnTriggerEnter(Collider coll){
 		// Player_1 must enter first; any other collider entering afterwards loads the credits
 		// scene.
-		if (common.gameObject.tag=="Player_1") 
+		if (coll.gameObject.tag=="Player_1") 
 			playerentered=true;
 		else if(playerentered)
 			Application.LoadLevel("credits");
