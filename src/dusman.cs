@@ -11,10 +11,9 @@ public class dusman : MonoBehaviour
 	void FixedUpdate(){
 
 		if (mouseClicked == true) {
-			Ray mousePosition = Camera.main.ScreenPointToRay (Input.mousePosition);
+			Ray mouseRay = Camera.main.ScreenPointToRay (Input.mousePosition);
 			// While held, the object sits 1.5 units along the mouse ray from the camera.
-			Vector3 pos = mousePosition.GetPoint (1.5f);
-			transform.position = pos;
+			transform.position = mouseRay.GetPoint (1.5f);
 		}
 
 	}
