@@ -1,4 +1,4 @@
-// One test a job of ../shared/jobs.md, then the branches it rests on. Each test creates the objects with
+// One test for each job the scripts offer, then the branches it rests on. Each test creates the objects with
 // the real scripts as the scene would and does Unity's part: SendMessage for the messages, Time and Input.
 using System.Collections.Generic;
 using UnityEngine;
